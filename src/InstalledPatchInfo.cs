@@ -1,0 +1,45 @@
+ 
+namespace Pelrenor.Setup
+{
+    /// <summary>
+    /// One installed patch. It defaults to not removable, so removal must be switched on
+    /// explicitly.
+    /// </summary>
+    public class InstalledPatchInfo
+    {
+        private string m_sDisplayName = string.Empty;
+        public string DisplayName
+        {
+            get { return m_sDisplayName; }
+            set { m_sDisplayName = value; }
+        }
+
+        /// <summary>
+        /// The field name is misspelled but is only used inside this class.
+        /// </summary>
+        private bool m_bRemovalble = false;
+        public bool Removable
+        {
+            get { return m_bRemovalble; }
+            set { m_bRemovalble = value; }
+        }
+
+        private string m_sPatchCode = string.Empty;
+        public string PatchCode
+        {
+            get { return m_sPatchCode; }
+            set { m_sPatchCode = value; }
+        }
+
+        /// <summary>
+        /// -1 until the patch is shown in a row.
+        /// </summary>
+        private int m_iRowIndex = -1;
+        public int RowIndex
+        {
+            get { return m_iRowIndex; }
+            set { m_iRowIndex = value; }
+        }
+
+    }
+}
