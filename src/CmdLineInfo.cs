@@ -57,14 +57,14 @@ namespace Pelrenor.Setup
             set { m_CA = value; }
         }
 
-        private ISMType m_Type = ISMType.Unknown;
+        private ISMType m_Type = ISMType.ismtUndefined;
         public ISMType Type
         {
             get { return m_Type; }
             set { m_Type = value; }
         }
 
-        private ISMAction m_Action = ISMAction.Unknown;
+        private ISMAction m_Action = ISMAction.ismaUndefined;
         public ISMAction Action
         {
             get { return m_Action; }
