@@ -66,7 +66,7 @@ namespace Pelrenor.Setup.Stubs
                 }
                 // other public properties change nothing here
             }
-            if (sMode == null)
+            if (sMode == null || (patchList.Count > 0 && sMode != "i"))
                 return ERROR_INVALID_COMMAND_LINE;
 
             string sProductCode = sTarget;
@@ -105,8 +105,6 @@ namespace Pelrenor.Setup.Stubs
                 Registry.SetValue(saRow[0], saRow[1], oData);
             }
 
-            if (patchList.Count > 0 && sMode != "i")
-                return ERROR_INVALID_COMMAND_LINE;
             foreach (string sPatchCode in patchList)
             {
                 string sPatchFile = Path.Combine(sPatchFolder, sPatchCode);

@@ -233,13 +233,26 @@ namespace Pelrenor.Setup.Tests
         {
             m_medium.AddProduct("Atlas", "2.0");
             m_medium.Write("dotNetFx40_Full_x86_x64.exe", "#!/bin/sh\ntouch \"$(dirname \"$0\")/dotnet-ran\"\n", true);
+            m_medium.Write("Setup.exe.config", "<configuration><configSections><sectionGroup name=\"applicationSettings\" "
+                + "type=\"System.Configuration.ApplicationSettingsGroup, System\"><section name=\"Pelrenor.Setup.Properties.Settings\" "
+                + "type=\"System.Configuration.ClientSettingsSection, System\" /></sectionGroup></configSections><applicationSettings>"
+                + "<Pelrenor.Setup.Properties.Settings><setting name=\"DVDName\" serializeAs=\"String\"><value>Medium " + m_medium.Id
+                + "</value></setting></Pelrenor.Setup.Properties.Settings></applicationSettings></configuration>");
             using (System.Diagnostics.Process setup = m_medium.StartSetup())
             {
-                DateTime dtEnd = DateTime.Now.AddSeconds(60);
-                while (!X11.CloseWindow(" Setup") && DateTime.Now < dtEnd)
-                    System.Threading.Thread.Sleep(200);
-                Assert.True(setup.WaitForExit(30000), "the window did not close");
-                Assert.Equal(1, setup.ExitCode);
+                try
+                {
+                    DateTime dtEnd = DateTime.Now.AddSeconds(60);
+                    while (!X11.CloseWindow("Medium " + m_medium.Id + " Setup") && DateTime.Now < dtEnd)
+                        System.Threading.Thread.Sleep(200);
+                    Assert.True(setup.WaitForExit(30000), "the window did not close");
+                    Assert.Equal(1, setup.ExitCode);
+                }
+                finally
+                {
+                    if (!setup.HasExited)
+                        setup.Kill();
+                }
             }
             Assert.True(File.Exists(Path.Combine(m_medium.Root, "dotnet-ran")));
             Assert.Contains("Setup.exe ended with exit code 1.", m_medium.EventLog());

@@ -53,7 +53,7 @@ namespace Pelrenor.Setup.Tests
         private static extern int XFlush(IntPtr display);
 
         /// <summary>
-        /// Sends WM_DELETE_WINDOW to the top-level window whose title ends with sTitle.
+        /// Sends WM_DELETE_WINDOW to the top-level window with this title.
         /// </summary>
         /// <returns>false when there is no such window yet.</returns>
         public static bool CloseWindow(string sTitle)
@@ -73,7 +73,7 @@ namespace Pelrenor.Setup.Tests
                     IntPtr name;
                     if (XFetchName(display, window, out name) == 0 || name == IntPtr.Zero)
                         continue;
-                    bFound = Marshal.PtrToStringAnsi(name).EndsWith(sTitle);
+                    bFound = Marshal.PtrToStringAnsi(name) == sTitle;
                     XFree(name);
                     if (bFound)
                     {
