@@ -28,20 +28,6 @@ namespace Pelrenor.Setup.Tests
             return m_medium.Run(new[] { "/type:" + sType, "/action:" + sAction, "/product:" + Atlas }.Concat(args).ToArray());
         }
 
-        private static string App(string sName, string sFile, string sSilentModeSwitch, string sArguments = "", string sReconfig = "false")
-        {
-            return "<ConfigurableApp Name=\"" + sName + "\" DisplayName=\"" + sName + " app\" Reconfig=\"" + sReconfig + "\">"
-                + "<StatusLocation Type=\"Registry\" KeyName=\"HKEY_LOCAL_MACHINE\\SOFTWARE\\Tests\\" + sName + "\" ValueName=\"Status\" />"
-                + "<ConfigurationFile Name=\"" + sFile + "\" Arguments=\"" + sArguments + "\" SilentModeSwitch=\"" + sSilentModeSwitch + "\" /></ConfigurableApp>";
-        }
-
-        private static string SiteSoftware(string sVisible, string sKey)
-        {
-            return "<ComplementarySoftware DisplayName=\"Site setup\" Visible=\"" + sVisible + "\">"
-                + "<ConfigurationFile Name=\"site\\setup-site.exe\" Arguments=\"/to:[INSTALLDIR]\" SilentModeSwitch=\"/quiet\" />"
-                + "<StatusLocation Type=\"Registry\" KeyName=\"" + sKey + "\" ValueName=\"Installed\" /></ComplementarySoftware>";
-        }
-
         /// <summary>
         /// The entries that a run of Setup.exe adds to the event log.
         /// </summary>
@@ -120,7 +106,7 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void ConfigureRunsTheToolSilentlyInItsFolderAndOnceMoreWhenItAnswersMinus2()
         {
-            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + App("Server", "[INSTALLDIR]\\bin\\tool.exe", "/silent", "/dir:[INSTALLDIR]") + "</ConfigurableApps>");
+            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + m_medium.App("Server", "[INSTALLDIR]\\bin\\tool.exe", "/silent", "/dir:[INSTALLDIR]") + "</ConfigurableApps>");
             m_medium.Install("Atlas", "2.0");
             m_medium.Write(Atlas + "/app/bin/tool.exe", "#!/bin/sh\necho \"$(pwd) $@\" >> runs\n[ $(wc -l < runs) = 1 ] && exit 254\nexit 7\n", true);
             Assert.Equal(7, Run("Configure", "Install", "/app:server", "/args:A=1"));
@@ -132,8 +118,8 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void ConfigureEndsWithMinus1AndSaysWhyWhenTheToolCannotRunUnattended()
         {
-            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + App("Missing", "[INSTALLDIR]\\bin\\missing.exe", "/silent")
-                + App("Loud", "[INSTALLDIR]\\bin\\tool.exe", "") + App("Nameless", "", "/silent") + "</ConfigurableApps>");
+            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + m_medium.App("Missing", "[INSTALLDIR]\\bin\\missing.exe", "/silent")
+                + m_medium.App("Loud", "[INSTALLDIR]\\bin\\tool.exe", "") + m_medium.App("Nameless", "", "/silent") + "</ConfigurableApps>");
             m_medium.Write(Atlas + "/app/bin/tool.exe", "#!/bin/sh\nexit 0\n", true);
             Assert.Contains("The install folder of " + Atlas + " was not found", LogOf(() => Assert.Equal(-1, Run("Configure", "Install", "/app:Loud"))));
             m_medium.Install("Atlas", "2.0");
@@ -145,19 +131,19 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void ApplicationStatusIsItsRegistryValue()
         {
-            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + App("Server" + m_medium.Id, "[INSTALLDIR]\\bin\\tool.exe", "/silent") + "</ConfigurableApps>");
+            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + m_medium.App("Server", "[INSTALLDIR]\\bin\\tool.exe", "/silent") + "</ConfigurableApps>");
             m_medium.Install("Atlas", "2.0");
-            m_medium.Write(Atlas + "/app/bin/status.msi", m_medium.Package("Status", "1.0", "Registry=HKEY_LOCAL_MACHINE\\SOFTWARE\\Tests\\Server" + m_medium.Id + "|Status|#5\n"));
+            m_medium.Write(Atlas + "/app/bin/status.msi", m_medium.Package("Status", "1.0", "Registry=" + m_medium.Key("Server") + "|Status|#5\n"));
             m_medium.Write(Atlas + "/app/bin/tool.exe", "#!/bin/sh\nexec msiexec.exe /i status.msi /qn\n", true);
-            Assert.Contains("Unable to read the registry value Status", LogOf(() => Assert.Equal(0, Run("Configure", "Status", "/app:Server" + m_medium.Id))));
-            Assert.Equal(0, Run("Configure", "Install", "/app:Server" + m_medium.Id));
-            Assert.Equal(5, Run("Configure", "Status", "/app:Server" + m_medium.Id));
+            Assert.Contains("Unable to read the registry value Status", LogOf(() => Assert.Equal(0, Run("Configure", "Status", "/app:Server"))));
+            Assert.Equal(0, Run("Configure", "Install", "/app:Server"));
+            Assert.Equal(5, Run("Configure", "Status", "/app:Server"));
         }
 
         [Fact]
         public void SiteSpecificSoftwareRunsItsToolInTheProductsFolder()
         {
-            m_medium.AddProduct("Atlas", "2.0", ">" + SiteSoftware("true", m_medium.Key("Site")));
+            m_medium.AddProduct("Atlas", "2.0", ">" + m_medium.SiteSoftware(true, "site\\setup-site.exe"));
             m_medium.Install("Atlas", "2.0");
             m_medium.Write(Atlas + "/site/setup-site.exe", "#!/bin/sh\necho \"$(pwd) $@\" > ran\nexit 3\n", true);
             Assert.Equal(3, Run("ComplementarySoftware", "Install", "/args:X=1"));
@@ -168,8 +154,8 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void SiteSpecificSoftwareEndsWithMinus1WhenDisabledOrItsToolWillNotStart()
         {
-            m_medium.AddProduct("Atlas", "2.0", ">" + SiteSoftware("false", m_medium.Key("Site")));
-            m_medium.AddProduct("Borealis", "1.0", ">" + SiteSoftware("true", m_medium.Key("Site")));
+            m_medium.AddProduct("Atlas", "2.0", ">" + m_medium.SiteSoftware(false, "site\\setup-site.exe"));
+            m_medium.AddProduct("Borealis", "1.0", ">" + m_medium.SiteSoftware(true, "site\\setup-site.exe"));
             m_medium.Install("Borealis", "1.0");
             Assert.Contains("The site-specific software of " + Atlas + " is not enabled", LogOf(() => Assert.Equal(-1, Run("ComplementarySoftware", "Install"))));
             Assert.Contains("Unable to start site\\setup-site.exe", LogOf(() =>
@@ -179,7 +165,7 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void SiteSpecificSoftwareStatusIsItsRegistryValue()
         {
-            m_medium.AddProduct("Atlas", "2.0", ">" + SiteSoftware("true", m_medium.Key("Site")));
+            m_medium.AddProduct("Atlas", "2.0", ">" + m_medium.SiteSoftware(true, "site\\setup-site.exe"));
             m_medium.Install("Atlas", "2.0");
             m_medium.Write(Atlas + "/site/site.msi", m_medium.Package("Site", "1.0", "Registry=" + m_medium.Key("Site") + "|Installed|#4\n"));
             m_medium.Write(Atlas + "/site/setup-site.exe", "#!/bin/sh\nexec msiexec.exe /i site/site.msi /qn\n", true);
@@ -191,7 +177,7 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void ABadCommandLineEndsWithMinus1AndLogsTheErrorWithTheUsage()
         {
-            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + App("Server", "tool.exe", "/s") + "</ConfigurableApps>");
+            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + m_medium.App("Server", "tool.exe", "/s") + "</ConfigurableApps>");
             string sProduct = "/product:" + Atlas;
             var cases = new[]
             {

@@ -145,6 +145,26 @@ namespace Pelrenor.Setup.Tests
             Write(Name(sProduct) + "/" + sProduct + ".msi", Package(sProduct, sVersion));
         }
 
+        /// <summary>
+        /// A ConfigurableApp element; its status is the value Status at Key(sName).
+        /// </summary>
+        public string App(string sName, string sFile, string sSilentModeSwitch, string sArguments = "", bool bReconfig = false)
+        {
+            return "<ConfigurableApp Name=\"" + sName + "\" DisplayName=\"" + sName + " app\" Reconfig=\"" + (bReconfig ? "true" : "false") + "\">"
+                + "<StatusLocation Type=\"Registry\" KeyName=\"" + Key(sName) + "\" ValueName=\"Status\" />"
+                + "<ConfigurationFile Name=\"" + sFile + "\" Arguments=\"" + sArguments + "\" SilentModeSwitch=\"" + sSilentModeSwitch + "\" /></ConfigurableApp>";
+        }
+
+        /// <summary>
+        /// A ComplementarySoftware element; its status is the value Installed at Key("Site").
+        /// </summary>
+        public string SiteSoftware(bool bVisible, string sFile)
+        {
+            return "<ComplementarySoftware DisplayName=\"Site setup\" Visible=\"" + (bVisible ? "true" : "false") + "\">"
+                + "<ConfigurationFile Name=\"" + sFile + "\" Arguments=\"/to:[INSTALLDIR]\" SilentModeSwitch=\"/quiet\" />"
+                + "<StatusLocation Type=\"Registry\" KeyName=\"" + Key("Site") + "\" ValueName=\"Installed\" /></ComplementarySoftware>";
+        }
+
         public string Package(string sProduct, string sVersion, string sRegistry = "")
         {
             return "ProductCode=" + ProductCode(sProduct) + "\nProductVersion=" + sVersion + "\nRegistry=" + Key(sProduct)

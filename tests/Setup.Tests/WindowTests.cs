@@ -160,23 +160,18 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void ConfiguringAnApplicationLeavesItsButtonEnabledOnlyForReconfig()
         {
-            string sApps = "";
-            foreach (string sApp in new[] { "Server", "Client" })
-            {
-                sApps += "<ConfigurableApp Name=\"" + sApp + "\" DisplayName=\"" + sApp + "\" Reconfig=\"" + (sApp == "Server" ? "true" : "false")
-                    + "\"><StatusLocation Type=\"Registry\" KeyName=\"" + m_medium.Key(sApp) + "\" ValueName=\"Configured\" />"
-                    + "<ConfigurationFile Name=\"[INSTALLDIR]/bin/" + sApp + ".exe\" SilentModeSwitch=\"/s\" /></ConfigurableApp>";
-                AddTool(m_medium.Name("Atlas") + "/app/bin/" + sApp + ".exe", m_medium.Key(sApp), "Configured");
-            }
-            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + sApps + "</ConfigurableApps>");
+            m_medium.AddProduct("Atlas", "2.0", "><ConfigurableApps>" + m_medium.App("Server", "[INSTALLDIR]/bin/Server.exe", "/s", "", true)
+                + m_medium.App("Client", "[INSTALLDIR]/bin/Client.exe", "/s") + "</ConfigurableApps>");
+            AddTool(m_medium.Name("Atlas") + "/app/bin/Server.exe", m_medium.Key("Server"), "Status");
+            AddTool(m_medium.Name("Atlas") + "/app/bin/Client.exe", m_medium.Key("Client"), "Status");
             m_medium.Install("Atlas", "2.0");
             Open();
-            Assert.Equal(new[] { "Server|Not configured|Configure", "Client|Not configured|Configure" }, Rows("Applications"));
+            Assert.Equal(new[] { "Server app|Not configured|Configure", "Client app|Not configured|Configure" }, Rows("Applications"));
             Click("Applications", 0, 2);
             Click("Applications", 1, 2);
-            Assert.Equal(new[] { "Server|Configuring...|Configure", "Client|Configuring...|Configure" }, Rows("Applications"));
+            Assert.Equal(new[] { "Server app|Configuring...|Configure", "Client app|Configuring...|Configure" }, Rows("Applications"));
             Assert.False(Enabled("Applications", 0, 2));
-            WaitForRows("Applications", "Server|Configured|Configure", "Client|Configured|Configure");
+            WaitForRows("Applications", "Server app|Configured|Configure", "Client app|Configured|Configure");
             Assert.True(Enabled("Applications", 0, 2));
             Assert.False(Enabled("Applications", 1, 2));
         }
@@ -184,19 +179,16 @@ namespace Pelrenor.Setup.Tests
         [Fact]
         public void SiteSpecificSetupIsShownWhenVisibleAndInstalledFromTheWindow()
         {
-            foreach (string sProduct in new[] { "Atlas", "Borealis" })
-            {
-                m_medium.AddProduct(sProduct, "2.0", "><ComplementarySoftware DisplayName=\"" + sProduct + " site\" Visible=\"" + (sProduct == "Atlas")
-                    .ToString().ToLowerInvariant() + "\"><ConfigurationFile Name=\"site/setup.exe\" /><StatusLocation Type=\"Registry\" KeyName=\""
-                    + m_medium.Key(sProduct + "Site") + "\" ValueName=\"Installed\" /></ComplementarySoftware>");
-                AddTool(m_medium.Name(sProduct) + "/site/setup.exe", m_medium.Key(sProduct + "Site"), "Installed");
-                m_medium.Install(sProduct, "2.0");
-            }
+            m_medium.AddProduct("Atlas", "2.0", ">" + m_medium.SiteSoftware(true, "site/setup.exe"));
+            m_medium.AddProduct("Borealis", "2.0", ">" + m_medium.SiteSoftware(false, "site/setup.exe"));
+            AddTool(m_medium.Name("Atlas") + "/site/setup.exe", m_medium.Key("Site"), "Installed");
+            m_medium.Install("Atlas", "2.0");
+            m_medium.Install("Borealis", "2.0");
             Open();
-            Assert.Equal(new[] { "Atlas site|Not installed|Configure" }, Rows("Applications"));
+            Assert.Equal(new[] { "Site setup|Not installed|Configure" }, Rows("Applications"));
             Click("Applications", 0, 2);
-            Assert.Equal(new[] { "Atlas site|Installing...|Configure" }, Rows("Applications"));
-            WaitForRows("Applications", "Atlas site|Installed|Configure");
+            Assert.Equal(new[] { "Site setup|Installing...|Configure" }, Rows("Applications"));
+            WaitForRows("Applications", "Site setup|Installed|Configure");
             Assert.False(Enabled("Applications", 0, 2));
         }
 
