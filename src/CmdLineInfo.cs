@@ -4,7 +4,7 @@ namespace Pelrenor.Setup
 {
     /// <summary>
     /// Holds one parsed command-line request. Defaults are -1 for ProductIndex, empty strings, zero
-    /// Count, no batch mode, a null CA and Unknown type and action, so a field never set can be
+    /// Count, no batch mode, a null CA and undefined type and action, so a field never set can be
     /// told from a real value.
     /// </summary>
     public class CmdLineInfo

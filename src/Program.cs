@@ -88,10 +88,10 @@ namespace Pelrenor.Setup
                                         args2 += " /qn";
                                         if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
                                         {
-                                            // MSIPATCHREMOVE takes a dedicated path: the product's
-                                            // own PatchRemoveArguments are placed before the
-                                            // user's arguments.
-                                            if (string.Compare(HelperClass.m_cmdLineInfo.InstallArgs, "MSIPATCHREMOVE", true) == 0)
+                                            // An MSIPATCHREMOVE assignment takes a dedicated path:
+                                            // the product's own PatchRemoveArguments are placed
+                                            // before the user's arguments.
+                                            if (Array.Exists(HelperClass.m_cmdLineInfo.InstallArgs.Split(' '), s => s.StartsWith("MSIPATCHREMOVE=", StringComparison.OrdinalIgnoreCase)))
                                             {
                                                 // workaround for Windows Installer-based patches
                                                 if (string.Compare(HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].AutoRepairAfterPatchRemove.ToString(),
@@ -104,7 +104,7 @@ namespace Pelrenor.Setup
                                                     // "/foums" forces file reinstall and rewrites
                                                     // machine and user registry data and shortcuts for
                                                     // this product code.
-                                                    extraArgs = "/foums " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
+                                                    extraArgs = "/qn /foums " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
                                                 }
                                                 if (!string.IsNullOrEmpty(HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].PatchRemoveArguments))
                                                 {

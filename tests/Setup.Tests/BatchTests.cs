@@ -62,12 +62,12 @@ namespace Pelrenor.Setup.Tests
         public void InstallWithMsiPatchRemoveRemovesThePatchThenRepairsTheProduct()
         {
             const string sPatch = "{11111111-2222-3333-4444-555555555555}";
-            m_medium.AddProduct("Atlas", "2.0", "AutoRepairAfterPatchRemove=\"true\" PatchRemoveArguments=\"MSIPATCHREMOVE=" + sPatch + "\">");
+            m_medium.AddProduct("Atlas", "2.0", "AutoRepairAfterPatchRemove=\"true\" PatchRemoveArguments=\"REBOOT=ReallySuppress\">");
             m_medium.Install("Atlas", "2.0");
             m_medium.AddPatch("Atlas", sPatch, "Fix", true);
-            Assert.Equal(1, Run("Install", "Install", "/args:MSIPATCHREMOVE"));
-            Assert.Equal(new[] { "/i " + Path.Combine(m_medium.Root, Atlas, "Atlas.msi") + " /qn MSIPATCHREMOVE=" + sPatch + " MSIPATCHREMOVE",
-                "/foums " + m_medium.ProductCode("Atlas") }, m_medium.MsiexecCalls().Skip(1));
+            Assert.Equal(1, Run("Install", "Install", "/args:FOO=1 MSIPATCHREMOVE=" + sPatch));
+            Assert.Equal(new[] { "/i " + Path.Combine(m_medium.Root, Atlas, "Atlas.msi") + " /qn REBOOT=ReallySuppress FOO=1 MSIPATCHREMOVE=" + sPatch,
+                "/qn /foums " + m_medium.ProductCode("Atlas") }, m_medium.MsiexecCalls().Skip(1));
             Assert.False(File.Exists(Path.Combine(m_medium.Folder, "store", "patches", m_medium.ProductCode("Atlas"), sPatch)));
         }
 
