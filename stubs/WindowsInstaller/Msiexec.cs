@@ -7,7 +7,8 @@
 //                                       Registry= lines of its package with [SourceDir] expanded
 //   patches/<ProductCode>/<PatchCode>   an installed patch: lines DisplayName=<name> and
 //                                       Uninstallable=<1|0>; write such a file to install a patch
-//   msiexec.log                         the arguments of each call, a line each
+//   msiexec.log                         the arguments of each call, a line each, which the
+//                                       script msiexec.exe writes
 //
 // A stand-in package (.msi) is a text file of ProductCode=, ProductVersion= and optional
 // Registry=<key>|<value name>|<data> lines, like the rows of an MSI's Registry table: data #<n> is
@@ -42,7 +43,6 @@ namespace Pelrenor.Setup.Stubs
             if (string.IsNullOrEmpty(sStore))
                 return ERROR_INSTALL_FAILURE;
             Directory.CreateDirectory(Path.Combine(sStore, "products"));
-            File.AppendAllText(Path.Combine(sStore, "msiexec.log"), string.Join(" ", args) + Environment.NewLine);
 
             string sMode = null;
             string sTarget = null;

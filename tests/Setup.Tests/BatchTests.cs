@@ -67,7 +67,7 @@ namespace Pelrenor.Setup.Tests
             m_medium.AddPatch("Atlas", sPatch, "Fix", true);
             Assert.Equal(1, Run("Install", "Install", "/args:FOO=1 MSIPATCHREMOVE=" + sPatch));
             Assert.Equal(new[] { "/i " + Path.Combine(m_medium.Root, Atlas, "Atlas.msi") + " /qn REBOOT=ReallySuppress FOO=1 MSIPATCHREMOVE=" + sPatch,
-                "/qn /foums " + m_medium.ProductCode("Atlas") }, m_medium.MsiexecCalls().Skip(1));
+                "/qn /foums " + m_medium.ProductCode("Atlas") }, m_medium.MsiexecCalls());
             Assert.False(File.Exists(Path.Combine(m_medium.Folder, "store", "patches", m_medium.ProductCode("Atlas"), sPatch)));
         }
 
