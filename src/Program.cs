@@ -1,4 +1,3 @@
-//Pelrenor.Setup.Project/Source/Setup.Core/Program.cs
 namespace Pelrenor.Setup
 {
     using Pelrenor.Setup.Properties;
