@@ -14,14 +14,11 @@ namespace Pelrenor.Setup
             set { m_sDisplayName = value; }
         }
 
-        /// <summary>
-        /// The field name is misspelled but is only used inside this class.
-        /// </summary>
-        private bool m_bRemovalble = false;
+        private bool m_bRemovable = false;
         public bool Removable
         {
-            get { return m_bRemovalble; }
-            set { m_bRemovalble = value; }
+            get { return m_bRemovable; }
+            set { m_bRemovable = value; }
         }
 
         private string m_sPatchCode = string.Empty;
