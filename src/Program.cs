@@ -347,7 +347,7 @@ namespace Pelrenor.Setup
                                     }
                                     else
                                     {
-                                        string emsg = String.Format(Resources.I_CS_Diabled, HelperClass.m_cmdLineInfo.ProductName);
+                                        string emsg = String.Format(Resources.I_CS_Disabled, HelperClass.m_cmdLineInfo.ProductName);
                                         HelperClass.m_EventLog.WriteEntry(emsg, EventLogEntryType.Information);
                                         goto exit;
                                     }

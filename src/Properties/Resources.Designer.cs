@@ -96,9 +96,9 @@ namespace Pelrenor.Setup.Properties {
             }
         }
         
-        internal static string I_CS_Diabled {
+        internal static string I_CS_Disabled {
             get {
-                return ResourceManager.GetString("I_CS_Diabled", resourceCulture);
+                return ResourceManager.GetString("I_CS_Disabled", resourceCulture);
             }
         }
         
