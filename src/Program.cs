@@ -157,8 +157,7 @@ namespace Pelrenor.Setup
                                     string ver;
                                     // A non-zero result means the product is not found, which
                                     // falls through to ec = 0.
-                                    uint res2 = HelperClass.GetProductInfo(HelperClass.m_cmdLineInfo.ProductIndex, out ver);
-                                    if (res2 == 0)
+                                    if (HelperClass.GetProductInfo(HelperClass.m_cmdLineInfo.ProductIndex, out ver) == 0)
                                     {
                                         // Both version strings must parse as System.Version. A
                                         // malformed value throws into the generic catch, and ec
@@ -380,10 +379,9 @@ namespace Pelrenor.Setup
                 // always reports 1 unless an exception occurs.
                 Application.Run(new FormMain());
             exit:  
-                string ec2 = String.Format(Resources.I_ExitCode, ec.ToString());
                 // Every path that reaches the exit label, including the GUI path, logs its exit
                 // code; the catch blocks skip this entry.
-                HelperClass.m_EventLog.WriteEntry(ec2, EventLogEntryType.Information);
+                HelperClass.m_EventLog.WriteEntry(String.Format(Resources.I_ExitCode, ec.ToString()), EventLogEntryType.Information);
             }
             catch (MissingSatelliteAssemblyException ex)
             {
