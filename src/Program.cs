@@ -66,7 +66,7 @@ namespace Pelrenor.Setup
                     }
                     // process is in batch mode...
                     string cmd = string.Empty;
-                    string args2 = string.Empty;
+                    string cmdArgs = string.Empty;
                     string extraCmd = string.Empty;
                     string extraArgs = string.Empty;
                     int exitCode;
@@ -78,13 +78,13 @@ namespace Pelrenor.Setup
                             {
                                 case ISMAction.ismaInstall:
                                     string dir = HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path; // start in the check directory
-                                    // GetCmdLine fills cmd and args2 from the product entry; the
+                                    // GetCmdLine fills cmd and cmdArgs from the product entry; the
                                     // msiexec case is recognised by a case-insensitive name match.
-                                    HelperClass.GetCmdLine(HelperClass.m_cmdLineInfo.ProductIndex, true, null, 0, out cmd, out args2);
+                                    HelperClass.GetCmdLine(HelperClass.m_cmdLineInfo.ProductIndex, true, null, 0, out cmd, out cmdArgs);
                                     if (string.Compare(cmd, "msiexec.exe", true) == 0)
                                     {
                                         // most likely, the command line will just be msiexec /qn /i {productcode}
-                                        args2 += " /qn";
+                                        cmdArgs += " /qn";
                                         if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
                                         {
                                             // An MSIPATCHREMOVE assignment takes a dedicated path:
@@ -107,10 +107,10 @@ namespace Pelrenor.Setup
                                                 }
                                                 if (!string.IsNullOrEmpty(HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].PatchRemoveArguments))
                                                 {
-                                                    args2 += " " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].PatchRemoveArguments;
+                                                    cmdArgs += " " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].PatchRemoveArguments;
                                                 }
                                             }
-                                            args2 += " " + HelperClass.m_cmdLineInfo.InstallArgs;
+                                            cmdArgs += " " + HelperClass.m_cmdLineInfo.InstallArgs;
                                         }
                                     }
                                     else
@@ -122,7 +122,7 @@ namespace Pelrenor.Setup
                                             // Setup-wrapper switches: silent, wait for completion,
                                             // and pass "/qn" through to the inner Windows
                                             // Installer run.
-                                            args2 += " /s /w /v/qn";
+                                            cmdArgs += " /s /w /v/qn";
                                         }
                                         else
                                         {
@@ -130,12 +130,12 @@ namespace Pelrenor.Setup
                                             // value, so they reach msiexec and not the wrapper.
                                             // For example, with "FOO=1" the result is /v"/qn
                                             // FOO=1".
-                                            args2 = args2 + " /s /w /v\"/qn " + HelperClass.m_cmdLineInfo.InstallArgs + "\"";
+                                            cmdArgs += " /s /w /v\"/qn " + HelperClass.m_cmdLineInfo.InstallArgs + "\"";
                                         }
                                     }
                                     // StartProcess returning false leaves ec at -1. The process
                                     // exit code itself is not used to set ec on this path.
-                                    if (!HelperClass.StartProcess(cmd, args2, dir, out exitCode))
+                                    if (!HelperClass.StartProcess(cmd, cmdArgs, dir, out exitCode))
                                     {
                                         goto exit;
                                     }
@@ -188,10 +188,10 @@ namespace Pelrenor.Setup
                                     cmd = "msiexec.exe";
                                     // Removal always goes through msiexec by product code, even
                                     // for products that install through a vendor wrapper.
-                                    args2 = "/qn /x " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
+                                    cmdArgs = "/qn /x " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
                                     if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
-                                        args2 += " " + HelperClass.m_cmdLineInfo.InstallArgs;
-                                    if (!HelperClass.StartProcess(cmd, args2, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
+                                        cmdArgs += " " + HelperClass.m_cmdLineInfo.InstallArgs;
+                                    if (!HelperClass.StartProcess(cmd, cmdArgs, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
                                     {
                                         goto exit;
                                     }
@@ -202,8 +202,8 @@ namespace Pelrenor.Setup
                                     cmd = "msiexec.exe";
                                     // Repair reinstalls files and machine/user data and shortcuts
                                     // silently; user InstallArgs are not appended here.
-                                    args2 = "/qn /fmous " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
-                                    if (!HelperClass.StartProcess(cmd, args2, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
+                                    cmdArgs = "/qn /fmous " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ProductCode;
+                                    if (!HelperClass.StartProcess(cmd, cmdArgs, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
                                     {
                                         goto exit;
                                     }
@@ -231,8 +231,8 @@ namespace Pelrenor.Setup
                                             // A silent switch is required in batch mode. Without
                                             // one the run is logged and ends with ec -1 instead of
                                             // risking an interactive installer.
-                                            args2 = HelperClass.m_cmdLineInfo.CA.ConfigurationFile.SilentModeSwitch;
-                                            if (string.IsNullOrEmpty(args2))
+                                            cmdArgs = HelperClass.m_cmdLineInfo.CA.ConfigurationFile.SilentModeSwitch;
+                                            if (string.IsNullOrEmpty(cmdArgs))
                                             {
                                                 string emsg = String.Format(Resources.I_MissingSilentModeSwitch, HelperClass.m_cmdLineInfo.ProductName, HelperClass.m_cmdLineInfo.CA.DisplayName);
                                                 HelperClass.m_EventLog.WriteEntry(emsg, EventLogEntryType.Information);
@@ -241,12 +241,12 @@ namespace Pelrenor.Setup
                                             else
                                             {
                                                 if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.CA.ConfigurationFile.Arguments))
-                                                    args2 += " " + HelperClass.m_cmdLineInfo.CA.ConfigurationFile.Arguments;
+                                                    cmdArgs += " " + HelperClass.m_cmdLineInfo.CA.ConfigurationFile.Arguments;
                                                 if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
-                                                    args2 += " " + HelperClass.m_cmdLineInfo.InstallArgs;
-                                                if (!string.IsNullOrEmpty(args2))
-                                                    HelperClass.ExpandValue(HelperClass.m_cmdLineInfo.ProductIndex, ref args2);
-                                                if (!HelperClass.StartProcess(cmd, args2, Path.GetDirectoryName(cmd), out exitCode))
+                                                    cmdArgs += " " + HelperClass.m_cmdLineInfo.InstallArgs;
+                                                if (!string.IsNullOrEmpty(cmdArgs))
+                                                    HelperClass.ExpandValue(HelperClass.m_cmdLineInfo.ProductIndex, ref cmdArgs);
+                                                if (!HelperClass.StartProcess(cmd, cmdArgs, Path.GetDirectoryName(cmd), out exitCode))
                                                 {
                                                     goto exit;
                                                 }
@@ -256,7 +256,7 @@ namespace Pelrenor.Setup
                                                 // even if it is -2 again.
                                                 if (-2 == exitCode)
                                                 {
-                                                    if (!HelperClass.StartProcess(cmd, args2, Path.GetDirectoryName(cmd), out exitCode))
+                                                    if (!HelperClass.StartProcess(cmd, cmdArgs, Path.GetDirectoryName(cmd), out exitCode))
                                                     {
                                                         goto exit;
                                                     }
@@ -312,22 +312,22 @@ namespace Pelrenor.Setup
                                         cmd = HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.ConfigurationFile.Name;
                                         if (!string.IsNullOrEmpty(cmd))
                                         {
-                                            args2 = HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.ConfigurationFile.SilentModeSwitch;
-                                            if (string.IsNullOrEmpty(args2))
+                                            cmdArgs = HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.ConfigurationFile.SilentModeSwitch;
+                                            if (string.IsNullOrEmpty(cmdArgs))
                                             {
                                                 string emsg = String.Format(Resources.I_MissingSilentModeSwitch2, HelperClass.m_cmdLineInfo.ProductName,
                                                     HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.DisplayName);
                                                 HelperClass.m_EventLog.WriteEntry(emsg, EventLogEntryType.Information);
                                                 goto exit;
                                             }
-                                            args2 += " " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.ConfigurationFile.Arguments;
+                                            cmdArgs += " " + HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].ComplementarySoftware.ConfigurationFile.Arguments;
                                             if (!string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
-                                                args2 += " " + HelperClass.m_cmdLineInfo.InstallArgs;
-                                            if (!string.IsNullOrEmpty(args2))
-                                                HelperClass.ExpandValue(HelperClass.m_cmdLineInfo.ProductIndex, ref args2);
+                                                cmdArgs += " " + HelperClass.m_cmdLineInfo.InstallArgs;
+                                            if (!string.IsNullOrEmpty(cmdArgs))
+                                                HelperClass.ExpandValue(HelperClass.m_cmdLineInfo.ProductIndex, ref cmdArgs);
                                             // Started in the product's Path directory, not in the
                                             // command's own directory.
-                                            if (!HelperClass.StartProcess(cmd, args2, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
+                                            if (!HelperClass.StartProcess(cmd, cmdArgs, HelperClass.m_piArray[HelperClass.m_cmdLineInfo.ProductIndex].Path, out exitCode))
                                             {
                                                 goto exit;
                                             }
