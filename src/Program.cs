@@ -115,7 +115,7 @@ namespace Pelrenor.Setup
                                     }
                                     else
                                     {
-                                        // not using MSIEXEC, so most likely a vsetup.exe file...
+                                        // not using MSIEXEC, so most likely a vendor's setup.exe wrapper...
                                         dir = Path.GetDirectoryName(cmd);
                                         if (string.IsNullOrEmpty(HelperClass.m_cmdLineInfo.InstallArgs))
                                         {
